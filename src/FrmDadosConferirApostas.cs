@@ -49,6 +49,25 @@ namespace Frenzy
             MDIFrenzy.MDIFrenzy_FormClosing();
         }
 
+        private void BtnSalvar_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog { Filter = "Planilhas do Excel|*.xls", Title = "Salvar Apostas Conferidas" })
+            {
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    try
+                    {
+                        // The grid holds the checked table (Nº, Volante, Acertos) that btnConferir bound.
+                        Arquivo.GravarPlanilha(saveFileDialog.FileName, (DataTable)dgApostas.DataSource);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Erro: " + ex.Message, "Erro ao Salvar");
+                    }
+                }
+            }
+        }
+
         private void FrmDadosConferirApostas_Load(object sender, EventArgs e)
         {
             listaDeSorteios = Arquivo.CarregarHistoricoDeSorteios();

@@ -34,7 +34,8 @@ namespace Frenzy
         public void MDIFrenzy_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Application.Exit raises FormClosing again for open forms. The flag lets that second
-            // pass exit without asking a second time.
+            // pass go on closing without asking a second time; calling Application.Exit again there
+            // recursed without end under Mono, whose Application.Exit has no re-entry guard.
             if (!jaConfirmouEncerramento)
             {
                 if (MessageBox.Show("Deseja realmente sair?", "Finalizar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -45,8 +46,6 @@ namespace Frenzy
                 else
                     e.Cancel = true;
             }
-            else
-                Application.Exit();
         }
 
         /// <summary>
