@@ -36,6 +36,16 @@ namespace Frenzy.Tests
             return Interface.Responder(DialogResult.OK, () => Interface.Clicar(conferir, "btnConferir"));
         }
 
+        /// <summary>
+        /// What btnImportar_Click does once its dialog has given the file.
+        /// </summary>
+        static List<string> Importar(FrmDadosConferirApostas conferir, string arquivo)
+        {
+            typeof(FrmDadosConferirApostas).GetField("planilhaComVolantesGerados", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(conferir, arquivo);
+            return Interface.Responder(DialogResult.OK, () => Interface.Chamar(conferir, "CarregaDadosExcel"));
+        }
+
         static DataTable Grade(FrmDadosConferirApostas conferir) => (DataTable)Interface.Campo<DataGridView>(conferir, "dgApostas").DataSource;
 
         [Fact]
@@ -77,10 +87,7 @@ namespace Frenzy.Tests
         {
             Arquivo.GravarVolantesGerados(new List<string> { Volante1 + " $75", Volante2 + " $100" });
             FrmDadosConferirApostas conferir = AbrirConferencia();
-            typeof(FrmDadosConferirApostas).GetField("planilhaComVolantesGerados", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(conferir, Arquivo.PlanilhaDeVolantesGerados);
-
-            Assert.Empty(Interface.Responder(DialogResult.OK, () => Interface.Chamar(conferir, "CarregaDadosExcel")));
+            Assert.Empty(Importar(conferir, Arquivo.PlanilhaDeVolantesGerados));
             Assert.Equal(new[] { "Nº", "Volante", "Acertos" }, Grade(conferir).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 
             Conferir(conferir, 2);
@@ -91,10 +98,7 @@ namespace Frenzy.Tests
         public void ImportarArquivoQueNaoEPlanilhaMostraOErro() => Interface.Executar(() =>
         {
             FrmDadosConferirApostas conferir = AbrirConferencia();
-            typeof(FrmDadosConferirApostas).GetField("planilhaComVolantesGerados", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(conferir, Arquivo.HistoricoDeSorteios);
-
-            Assert.StartsWith("Erro: ", Interface.Responder(DialogResult.OK, () => Interface.Chamar(conferir, "CarregaDadosExcel")).Single());
+            Assert.StartsWith("Erro: ", Importar(conferir, Arquivo.HistoricoDeSorteios).Single());
             Assert.True(Interface.Campo<bool>(conferir, "possuiErro"));
             Assert.Null(Grade(conferir));
         });
