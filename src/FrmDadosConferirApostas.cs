@@ -484,8 +484,8 @@ namespace Frenzy
         /// <summary>
         /// Reads the text as two-character numbers each followed by one separator character, e.g.
         /// "01 02 03" gives 1, 2, 3. The separator is skipped whatever it is, and one trailing
-        /// digit at the end is dropped. It returns "" when the ticket is valid, otherwise one of
-        /// "numeroInvalido", "foraDoIntervalo" or "numeroRepetido".
+        /// digit at the end is dropped. It returns "" when the ticket holds 15 valid numbers,
+        /// otherwise one of "numeroInvalido", "foraDoIntervalo" or "numeroRepetido".
         /// </summary>
         public string ValidarNumerosDeVolante(string volante)
         {
@@ -520,6 +520,12 @@ namespace Frenzy
                 {
                     tipoValor = 1;
                 }
+            }
+
+            // A ticket holds exactly 15 numbers, so an empty or incomplete one is invalid.
+            if (valoresDoVolante.Count != 15)
+            {
+                return "numeroInvalido";
             }
 
             int verificaDuplicidade = 0;
@@ -562,7 +568,7 @@ namespace Frenzy
 
         private void CarregarApostasDoDataGrid()
         {
-            // qtdExec tells the first check apart from later ones. After the first check
+            // qtdExec tells the first check apart from later ones. After the first valid check
             // btnConferir clears the designer columns and binds a new table, so later runs read
             // cells 0 to 2 directly.
             if (qtdExec == 1)
@@ -594,8 +600,9 @@ namespace Frenzy
                     }
                 }
 
-                // Incrementa para evitar que use os valores do método novamente
-                qtdExec++;
+                // Incrementa para evitar que use os valores do método novamente. An invalid ticket
+                // leaves the columns as they are, so the next check still reads cells 3 to 5.
+                if (validacaoDeVolante == "") qtdExec++;
             }
             else
             {

@@ -73,24 +73,25 @@ namespace Frenzy
         {
             if (!estaGerando)
             {
-                // The mask "00000" allows up to 99999, so the 10000 limit is checked here.
-                if (ToInt32(txbQtd.Text) > 10000)
-                {
-                    MessageBox.Show("A quantidade solicitada não pode ser maior que 10 mil!");
-                    txbQtd.Text = "2";
-                    txbQtd.Focus();
-                    return;
-                }
-
-                Cursor = Cursors.AppStarting;
-                btnInicio.Enabled = false;
-                txbQtd.Enabled = false;
-                // estaGerando stays true after success because the form closes. Only the catch
-                // path resets it.
-                estaGerando = true;
-
+                // An empty box fails to parse here, inside the try, so it takes the error path.
                 try
                 {
+                    // The mask "00000" allows up to 99999, so the 10000 limit is checked here.
+                    if (ToInt32(txbQtd.Text) > 10000)
+                    {
+                        MessageBox.Show("A quantidade solicitada não pode ser maior que 10 mil!");
+                        txbQtd.Text = "2";
+                        txbQtd.Focus();
+                        return;
+                    }
+
+                    Cursor = Cursors.AppStarting;
+                    btnInicio.Enabled = false;
+                    txbQtd.Enabled = false;
+                    // estaGerando stays true after success because the form closes. Only the catch
+                    // path resets it.
+                    estaGerando = true;
+
                     TimerProgressBar.Enabled = true;
                     TimerProgressBar.Start();
                     GerarVolantes(ToInt32(txbQtd.Text));
@@ -99,6 +100,8 @@ namespace Frenzy
                 {
                     MessageBox.Show("Erro ao gerar a quantidade solicitada! Tente novamente... \n\n" + erro, "Erro ao Gerar Volantes");
                     DestrutorLocal();
+                    TimerProgressBar.Stop();
+                    Cursor = Cursors.Default;
                     estaGerando = false;
                     txbQtd.Text = "2";
                     txbQtd.Focus();
@@ -136,10 +139,12 @@ namespace Frenzy
                 // missing, 100.0 / 200 * 50 = 25.
                 double progressoAux = (100.0 / qtdOriginal) * (qtdOriginal - quantidadeSolicitada);
                 progresso = ToInt32(Round(progressoAux));
-                // progresso reaches progressBar.Value only through TimerProgressBar_Tick.
+                // TimerProgressBar cannot tick while this loop holds the UI thread, so progresso is
+                // shown here.
+                progressBar.Value = progresso;
                 progressBar.Refresh();
 
-                int randomico = rnd.Next(todasAsPossibilidades.Count - 1);
+                int randomico = rnd.Next(todasAsPossibilidades.Count);
                 // Near-duplicates are discarded before scoring and are counted together with the
                 // filter rejects in qtdVolantesRemovidos.
                 if (volantesGerados.Count > 0 && TemVolanteMuitoParecido(todasAsPossibilidades[randomico]) == true) { qtdVolantesRemovidos++; continue; }
@@ -195,7 +200,7 @@ namespace Frenzy
             // Unlike the form path, rejected and near-duplicate tickets are not counted here.
             while (quantidadeSolicitada > 0)
             {
-                randomico = rnd.Next(todasAsPossibilidades.Count - 1);
+                randomico = rnd.Next(todasAsPossibilidades.Count);
                 if (volantesGerados.Count > 0 && TemVolanteMuitoParecido(todasAsPossibilidades[randomico]) == true) { continue; }
                 volante.ZerarAtributos();
                 volante.ProcessarVolanteDasPossibilidades(todasAsPossibilidades[randomico]);
@@ -249,7 +254,7 @@ namespace Frenzy
                 Volante volante_de_sorteio = new Volante();
                 volante_de_sorteio.ProcessarVolanteDeSorteios(historicoDeSorteios[i + 1]);
 
-                if (i > 0 && i < historicoDeSorteios.Count - 1)
+                if (i >= 0 && i < historicoDeSorteios.Count - 1)
                 {
                     // Repeats are counted between each processed draw and the entry just before
                     // it.
@@ -293,29 +298,29 @@ namespace Frenzy
             // AwayFromZero makes 6.5 round to 7, where the default banker's rounding would give 6.
             mediaDeNumerosRepetidosDoUltimoSorteio = Convert.ToInt32(Math.Round(mediaAbsolutaDeNumerosRepetidosDoUltimoSorteio, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeSomatorios /= historicoDeSorteios.Count;
+            mediaAbsolutaDeSomatorios /= historicoDeSorteios.Count - 1;
             mediaDeSomatorios = Convert.ToInt32(Math.Round(mediaAbsolutaDeSomatorios, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeNumerosPares /= historicoDeSorteios.Count;
+            mediaAbsolutaDeNumerosPares /= historicoDeSorteios.Count - 1;
             // Every draw has 15 numbers, so the odd average is 15 minus the even one. The rounded
             // odd value comes from the rounded even one, so the two still add up to 15.
             mediaAbsolutaDeNumerosImpares = 15 - mediaAbsolutaDeNumerosPares;
             mediaDeNumerosPares = Convert.ToInt32(Math.Round(mediaAbsolutaDeNumerosPares, MidpointRounding.AwayFromZero));
             mediaDeNumerosImpares = 15 - mediaDeNumerosPares;
 
-            mediaAbsolutaPrimeiraSequencia /= historicoDeSorteios.Count;
+            mediaAbsolutaPrimeiraSequencia /= historicoDeSorteios.Count - 1;
             mediaPrimeiraSequencia = Convert.ToInt32(Math.Round(mediaAbsolutaPrimeiraSequencia, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaSegundaSequencia /= historicoDeSorteios.Count;
+            mediaAbsolutaSegundaSequencia /= historicoDeSorteios.Count - 1;
             mediaSegundaSequencia = Convert.ToInt32(Math.Round(mediaAbsolutaSegundaSequencia, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeSequenciaVazia /= historicoDeSorteios.Count;
+            mediaAbsolutaDeSequenciaVazia /= historicoDeSorteios.Count - 1;
             mediaDeSequenciaVazia = Convert.ToInt32(Math.Round(mediaAbsolutaDeSequenciaVazia, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeNumerosPrimos /= historicoDeSorteios.Count;
+            mediaAbsolutaDeNumerosPrimos /= historicoDeSorteios.Count - 1;
             mediaDeNumerosPrimos = Convert.ToInt32(Math.Round(mediaAbsolutaDeNumerosPrimos, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeNumerosFibonacci /= historicoDeSorteios.Count;
+            mediaAbsolutaDeNumerosFibonacci /= historicoDeSorteios.Count - 1;
             mediaDeNumerosFibonacci = Convert.ToInt32(Math.Round(mediaAbsolutaDeNumerosFibonacci, MidpointRounding.AwayFromZero));
 
             // Hot and cold windows exist for i from Count - 2 down to 2, which gives Count - 3
@@ -326,25 +331,25 @@ namespace Frenzy
             mediaAbsolutaDeNumerosFrios /= historicoDeSorteios.Count - 3;
             mediaDeNumerosFrios = Convert.ToInt32(Math.Round(mediaAbsolutaDeNumerosFrios, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeAlinhamentoDinamico /= historicoDeSorteios.Count;
+            mediaAbsolutaDeAlinhamentoDinamico /= historicoDeSorteios.Count - 1;
             mediaDeAlinhamentoDinamico = Convert.ToInt32(Math.Round(mediaAbsolutaDeAlinhamentoDinamico, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeMultiplosDe3 /= historicoDeSorteios.Count;
+            mediaAbsolutaDeMultiplosDe3 /= historicoDeSorteios.Count - 1;
             mediaDeMultiplosDe3 = Convert.ToInt32(Math.Round(mediaAbsolutaDeMultiplosDe3, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeMultiplosDe4 /= historicoDeSorteios.Count;
+            mediaAbsolutaDeMultiplosDe4 /= historicoDeSorteios.Count - 1;
             mediaDeMultiplosDe4 = Convert.ToInt32(Math.Round(mediaAbsolutaDeMultiplosDe4, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeMultiplosDe5 /= historicoDeSorteios.Count;
+            mediaAbsolutaDeMultiplosDe5 /= historicoDeSorteios.Count - 1;
             mediaDeMultiplosDe5 = Convert.ToInt32(Math.Round(mediaAbsolutaDeMultiplosDe5, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeMultiplosDe6 /= historicoDeSorteios.Count;
+            mediaAbsolutaDeMultiplosDe6 /= historicoDeSorteios.Count - 1;
             mediaDeMultiplosDe6 = Convert.ToInt32(Math.Round(mediaAbsolutaDeMultiplosDe6, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeProgressaoPeloDobro /= historicoDeSorteios.Count;
+            mediaAbsolutaDeProgressaoPeloDobro /= historicoDeSorteios.Count - 1;
             mediaDeProgressaoPeloDobro = Convert.ToInt32(Math.Round(mediaAbsolutaDeProgressaoPeloDobro, MidpointRounding.AwayFromZero));
 
-            mediaAbsolutaDeSequenciaModesta /= historicoDeSorteios.Count;
+            mediaAbsolutaDeSequenciaModesta /= historicoDeSorteios.Count - 1;
             mediaDeSequenciaModesta = Convert.ToInt32(Math.Round(mediaAbsolutaDeSequenciaModesta, MidpointRounding.AwayFromZero));
         }
 

@@ -58,6 +58,7 @@ namespace Frenzy.Tests
             Assert.Empty(Adicionar(conferir, Volante1));
             Assert.Empty(Adicionar(conferir, Volante2));
             Assert.StartsWith("Erro: Volante com número(s) repetido(s)!", Adicionar(conferir, "01 01 03 04 05 06 07 08 09 10 11 12 13 14 15").Single());
+            Assert.StartsWith("Erro ao ler números do volante", Adicionar(conferir, "").Single());
 
             Assert.StartsWith("11 Acertos: ", Conferir(conferir, ultimo - 1).Single());
             Assert.Equal(new[] { Acertos(Volante1, ultimo - 1), Acertos(Volante2, ultimo - 1) }, Grade(conferir).Rows.Cast<DataRow>().Select(r => (string)r["Acertos"]));
@@ -85,12 +86,14 @@ namespace Frenzy.Tests
         [Fact]
         public void PlanilhaGeradaEImportadaEConferida() => Interface.Executar(() =>
         {
-            Arquivo.GravarVolantesGerados(new List<string> { Volante1 + " $75", Volante2 + " $100" });
+            Arquivo.GravarVolantesGerados(new List<string> { "01 02 03 04 05 06 07 08 09 10 11 12 13 14 26 $75", Volante2 + " $100" });
             FrmDadosConferirApostas conferir = AbrirConferencia();
             Assert.Empty(Importar(conferir, Arquivo.PlanilhaDeVolantesGerados));
             Assert.Equal(new[] { "Nº", "Volante", "Acertos" }, Grade(conferir).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.StartsWith("O 1º volante está inválido!", Conferir(conferir, 2).Single());
 
-            Conferir(conferir, 2);
+            Grade(conferir).Rows[0]["Volante"] = Volante1;
+            Assert.StartsWith("11 Acertos: ", Conferir(conferir, 2).Single());
             Assert.Equal(new[] { Acertos(Volante1, 2), Acertos(Volante2, 2) }, Grade(conferir).Rows.Cast<DataRow>().Select(r => (string)r["Acertos"]));
         });
 

@@ -32,8 +32,17 @@ namespace Frenzy.Tests
         {
             FrmQtd qtd = AbrirGeracao();
             Interface.Campo<MaskedTextBox>(qtd, "txbQtd").Text = "5";
+            var barra = Interface.Campo<Control>(qtd, "progressBar");
+            var progressoDuranteOLaco = new List<int>();
+            barra.Invalidated += (s, e) =>
+            {
+                int guardados = Interface.Campo<List<string>>(qtd, "volantesGerados").Count;
+                if (guardados > 0 && guardados < 5)
+                    progressoDuranteOLaco.Add((int)barra.GetType().GetProperty("Value").GetValue(barra));
+            };
             List<string> mensagens = Interface.Responder(DialogResult.OK, () => Interface.Clicar(qtd, "btnGerar"));
             Assert.StartsWith("Quantidade de volantes removidos com os filtros: ", mensagens.Single());
+            Assert.Contains(80, progressoDuranteOLaco);
 
             var geracao = Assert.IsType<FrmGeracao>(MDIFrenzySingleton.InstanciarMDIFrenzy().MdiChildren.Single());
             Assert.Equal(5, Interface.Campo<DataGridView>(geracao, "dgVolantes").RowCount);
@@ -49,13 +58,16 @@ namespace Frenzy.Tests
         });
 
         [Fact]
-        public void QuantidadeAcimaDeDezMilERecusada() => Interface.Executar(() =>
+        public void QuantidadeVaziaOuAcimaDeDezMilERecusada() => Interface.Executar(() =>
         {
             FrmQtd qtd = AbrirGeracao();
             var txbQtd = Interface.Campo<MaskedTextBox>(qtd, "txbQtd");
             txbQtd.Text = "20000";
             Assert.Equal(new[] { "A quantidade solicitada não pode ser maior que 10 mil!" },
                 Interface.Responder(DialogResult.OK, () => Interface.Clicar(qtd, "btnGerar")));
+            Assert.Equal("2", txbQtd.Text.Trim());
+            txbQtd.Text = "";
+            Assert.StartsWith("Erro ao gerar a quantidade solicitada!", Interface.Responder(DialogResult.OK, () => Interface.Clicar(qtd, "btnGerar")).Single());
             Assert.Equal("2", txbQtd.Text.Trim());
             Assert.Same(qtd, MDIFrenzySingleton.InstanciarMDIFrenzy().MdiChildren.Single());
         });
