@@ -32,13 +32,13 @@ namespace Frenzy.Tests
         {
             FrmQtd qtd = AbrirGeracao();
             Interface.Campo<MaskedTextBox>(qtd, "txbQtd").Text = "5";
-            var barra = Interface.Campo<Control>(qtd, "progressBar");
+            var barra = Interface.Campo<Bunifu.Framework.UI.BunifuProgressBar>(qtd, "progressBar");
             var progressoDuranteOLaco = new List<int>();
             barra.Invalidated += (s, e) =>
             {
                 int guardados = Interface.Campo<List<string>>(qtd, "volantesGerados").Count;
                 if (guardados > 0 && guardados < 5)
-                    progressoDuranteOLaco.Add((int)barra.GetType().GetProperty("Value").GetValue(barra));
+                    progressoDuranteOLaco.Add(barra.Value);
             };
             List<string> mensagens = Interface.Responder(DialogResult.OK, () => Interface.Clicar(qtd, "btnGerar"));
             Assert.StartsWith("Quantidade de volantes removidos com os filtros: ", mensagens.Single());
