@@ -192,7 +192,6 @@ namespace Frenzy
             var rnd = new Random();
             var volante = new Volante();
 
-            int qtdDif = ToInt32(quantidadeSolicitada);
             int randomico = 0;
 
             string retorno = "";
