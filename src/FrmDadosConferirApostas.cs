@@ -392,10 +392,9 @@ namespace Frenzy
                         }
                         else
                         {
-                            DataTable novoVolante = new DataTable();
                             // The bound table is reused, so new rows add to the tickets already in
                             // the grid rather than replacing them.
-                            novoVolante = (DataTable)dgApostas.DataSource;
+                            DataTable novoVolante = (DataTable)dgApostas.DataSource;
 
                             DataRow novaLinha = novoVolante.NewRow();
 
